@@ -18,7 +18,7 @@ public class STK_LevelUnlock : MonoBehaviour
 	public AudioClip StartingLine;
 	public GameObject GoogleMobileAd;
 	
-	public void start()
+	public void Start()
 	{
 		ScoreFlash.Push ("!!!SEARCH AND FIND SURVIVORS!!!");
 	}
