@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class PlayerHealth : MonoBehaviour
+{
+	public float health;
+	
+	public void ApplyDamage( float damage )
+	{
+		health -= damage;
+	}
+}
