@@ -6,8 +6,7 @@ public class KeepScreenAwake : MonoBehaviour
 	
 	public void Start()
 	{
-		// -1 equals Unity's SleepTimeout.NeverSleep, so the display never dims.
 		if(enableNeverSleep == true)
-			Screen.sleepTimeout = -1;
+			Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	}
 }

@@ -112,6 +112,11 @@ namespace UnityEngine
 		public static int sleepTimeout = -2;
 	}
 	
+	public static class SleepTimeout
+	{
+		public const int NeverSleep = -1;
+	}
+	
 	// Scenes are not written: loading a level only records and logs its name.
 	public static class Application
 	{
